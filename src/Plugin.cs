@@ -14,6 +14,14 @@ public sealed class Plugin : StratumPlugin
 {
     public override void OnSetup(IStageContext<Empty> ctx) { }
 
+    public override System.Collections.IEnumerator OnRuntime(IStageContext<System.Collections.IEnumerator> ctx)
+    {
+        var pipeline = new AssetPipeline<System.Collections.IEnumerator>(ctx);
+        RegisterItemData(pipeline);
+        RegisterLateItems(pipeline);
+        return pipeline.GetEnumerator();
+    }
+
     internal void RegisterItemData(AssetPipeline<System.Collections.IEnumerator> pipeline)
     {
         // Asset name must match the bundle file shipped with the mod.
